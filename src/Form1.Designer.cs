@@ -69,6 +69,8 @@ namespace RensaRio
             this.YaziciCombo = new Guna.UI2.WinForms.Guna2ComboBox();
             this.panel5 = new System.Windows.Forms.Panel();
             this.saatTimer = new System.Windows.Forms.Timer(this.components);
+            this.SagTiklamaMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.TasariMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.StokDataGridView)).BeginInit();
             this.PanelAltSol.SuspendLayout();
             this.tableLayoutPanel1.SuspendLayout();
@@ -78,6 +80,7 @@ namespace RensaRio
             this.PanelUstSol.SuspendLayout();
             this.PanelUstSag.SuspendLayout();
             this.panel5.SuspendLayout();
+            this.SagTiklamaMenu.SuspendLayout();
             this.SuspendLayout();
             // 
             // PrintBarkodBtn
@@ -254,6 +257,7 @@ namespace RensaRio
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.StokDataGridView.ContextMenuStrip = this.SagTiklamaMenu;
             this.StokDataGridView.DefaultCellStyle = dataGridViewCellStyle2;
             this.StokDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.StokDataGridView.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
@@ -661,6 +665,20 @@ namespace RensaRio
             // 
             this.saatTimer.Tick += new System.EventHandler(this.saatTimer_Tick);
             // 
+            // SagTiklamaMenu
+            // 
+            this.SagTiklamaMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.TasariMenuItem});
+            this.SagTiklamaMenu.Name = "SagTiklamaMenu";
+            this.SagTiklamaMenu.Size = new System.Drawing.Size(181, 28);
+            // 
+            // TasariMenuItem
+            // 
+            this.TasariMenuItem.Name = "TasariMenuItem";
+            this.TasariMenuItem.Size = new System.Drawing.Size(180, 24);
+            this.TasariMenuItem.Text = "Tasarıma Gönder";
+            this.TasariMenuItem.Click += new System.EventHandler(this.TasariMenuItem_Click);
+            // 
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
@@ -689,6 +707,7 @@ namespace RensaRio
             this.PanelUstSag.ResumeLayout(false);
             this.PanelUstSag.PerformLayout();
             this.panel5.ResumeLayout(false);
+            this.SagTiklamaMenu.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -743,5 +762,7 @@ namespace RensaRio
         private System.Windows.Forms.Timer saatTimer;
         private System.Windows.Forms.Label TarihSaatLabel;
         private System.Windows.Forms.Button ExcelExportBtn;
+        private System.Windows.Forms.ContextMenuStrip SagTiklamaMenu;
+        private System.Windows.Forms.ToolStripMenuItem TasariMenuItem;
     }
 }

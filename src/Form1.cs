@@ -171,6 +171,14 @@ namespace RensaRio
         private void PrintDoc_PrintPage(object sender, PrintPageEventArgs e)
         {
             Graphics g = e.Graphics;
+            // Under Mono, libgdiplus prints text 100/72 too large and too far out in the printer's
+            // Display unit, so the cells clip it away. In points, scaled from hundredths of an
+            // inch, text and lines land where they would on Windows.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                g.PageUnit = GraphicsUnit.Point;
+                g.ScaleTransform(0.72f, 0.72f);
+            }
 
             Font headerFont = new Font("Arial", 8, FontStyle.Bold);
             Font cellFont = new Font("Arial", 7, FontStyle.Regular);
@@ -353,7 +361,7 @@ namespace RensaRio
                             decimal parcalamaToplami = anaStok * parcalamaDegeri;
                             // Results are written back as three-decimal text, not numbers. Totals,
                             // saving, printing and export all read this text.
-                            row.Cells["ParcalamaToplami"].Value = parcalamaToplami.ToString("F3");
+                            HucreyeYaz(row.Cells["ParcalamaToplami"], parcalamaToplami.ToString("F3"));
 
                             // An empty or unparsable ParcalananMiktar counts as 0, so a row not
                             // yet filled in reads Kilogram = -ParcalamaToplami and Yuzde -100.000.
@@ -365,14 +373,24 @@ namespace RensaRio
                             }
 
                             decimal kilogram = parcalananMiktar - parcalamaToplami;
-                            row.Cells["Kilogram"].Value = kilogram.ToString("F3");
+                            HucreyeYaz(row.Cells["Kilogram"], kilogram.ToString("F3"));
 
                             decimal yuzde = (kilogram * 100) / parcalamaToplami;
-                            row.Cells["Yuzde"].Value = yuzde.ToString("F3");
+                            HucreyeYaz(row.Cells["Yuzde"], yuzde.ToString("F3"));
                         }
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Writes a result only when its text changes. Every write raises CellValueChanged, which
+        /// recalculates again, so a recalculation that would write the same texts stops here.
+        /// </summary>
+        private void HucreyeYaz(DataGridViewCell hucre, string metin)
+        {
+            if (hucre.Value?.ToString() != metin)
+                hucre.Value = metin;
         }
 
         // Parçalanan miktar düzenlendiğinde tüm satırları yeniden hesapla
@@ -463,7 +481,7 @@ namespace RensaRio
                 {
                     decimal parcalananMiktar = 0;
                     if (row.Cells["ParcalananMiktar"].Value != null &&
-                        !decimal.TryParse(row.Cells["ParcalananMiktar"].Value.ToString(), out parcalananMiktar))
+                        !decimal.TryParse(row.Cells["ParcalananMiktar"].Value.ToString().Replace('.', ','), out parcalananMiktar))
                         parcalananMiktar = 0;
 
                     toplamParcalananMiktar += parcalananMiktar;
@@ -502,7 +520,7 @@ namespace RensaRio
             // Ana Stok label için AnaStokTextBox'tan al
             decimal anaStok = 0;
             // An empty or unparsable main stock shows "0.000".
-            if (decimal.TryParse(AnaStokTextBox.Text, out anaStok))
+            if (decimal.TryParse(AnaStokTextBox.Text.Replace('.', ','), out anaStok))
                 AnaStokToplamLbl.Text = anaStok.ToString("F3");
             else
                 AnaStokToplamLbl.Text = "0.000";
@@ -760,7 +778,7 @@ namespace RensaRio
         }
 
         //Config Dosyasından Bilgisayar IP sini okuyoruz
-        private string ConfigDosyasindanIpOku()
+        internal static string ConfigDosyasindanIpOku()
         {
             // Config.txt sits next to the executable, and any trimmed content is returned, whether
             // an IP address or a computer name. An empty file returns an empty string, which
@@ -793,7 +811,7 @@ namespace RensaRio
                 return null;
             }
         }
-        private bool IsValidIpAddress(string value)
+        private static bool IsValidIpAddress(string value)
         {
             IPAddress ip;
             return IPAddress.TryParse(value, out ip);

@@ -43,23 +43,23 @@ namespace RensaRio
 
             // Button images are loaded from a RensaRio folder under the startup path and scaled to
             // a fixed size. A missing file throws here, while the form is being built.
-            string excelPath = Path.Combine(Application.StartupPath, $"RensaRio\\excel.png");
+            string excelPath = Path.Combine(Application.StartupPath, "RensaRio", "excel.png");
             ExcelImportBtn.Image = new Bitmap(new Bitmap(excelPath), new Size(60, 40));
                 
-            string exportPath = Path.Combine(Application.StartupPath, $"RensaRio\\ExcelExport.png");
+            string exportPath = Path.Combine(Application.StartupPath, "RensaRio", "ExcelExport.png");
             ExcelExportBtn.Image = new Bitmap(new Bitmap(exportPath), new Size(60, 40));
 
 
-            string uploadPath = Path.Combine(Application.StartupPath, $"RensaRio\\upload.png");
+            string uploadPath = Path.Combine(Application.StartupPath, "RensaRio", "upload.png");
             SeciliAktarBtn.Image = new Bitmap(new Bitmap(uploadPath), new Size(60, 40));
             
-            string deletePath = Path.Combine(Application.StartupPath, $"RensaRio\\delete.png");
+            string deletePath = Path.Combine(Application.StartupPath, "RensaRio", "delete.png");
             SilBtn.Image = new Bitmap(new Bitmap(deletePath), new Size(30, 20));
             
-            string excutionPath = Path.Combine(Application.StartupPath, $"RensaRio\\execution.png");
+            string excutionPath = Path.Combine(Application.StartupPath, "RensaRio", "execution.png");
             StokkoduBtn.Image = new Bitmap(new Bitmap(excutionPath), new Size(30, 20));
 
-            string dustPath = Path.Combine(Application.StartupPath, $"RensaRio\\dust.png");
+            string dustPath = Path.Combine(Application.StartupPath, "RensaRio", "dust.png");
             YenileBtn.Image = new Bitmap(new Bitmap(dustPath), new Size(30, 20));
 
         }
@@ -519,9 +519,7 @@ namespace RensaRio
                     try
                     {
 
-                        // Excel is started by its class id and cast to the interop Application
-                        // type.
-                        var excelApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                        var excelApp = new Excel.Application();
                         var workbook = excelApp.Workbooks.Open(excelDosyaYolu);
                         var worksheet = workbook.Sheets[1];
 
@@ -620,7 +618,7 @@ namespace RensaRio
             var loadingForm = new loadingForm();
             loadingForm.Show();
 
-            var excelApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            var excelApp = new Excel.Application();
             if (excelApp == null)
             {
                 MessageBox.Show("Excel yüklü değil.");
