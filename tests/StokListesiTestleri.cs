@@ -31,7 +31,7 @@ namespace RensaRio.Tests
             Assert.Equal(SystemColors.ActiveCaption, Tablo(liste).Rows[0].DefaultCellStyle.BackColor);
             Assert.Equal(Color.White, Tablo(liste).Rows[1].DefaultCellStyle.BackColor);
 
-            Ayar("Config.txt", "10.254.254.254");
+            Ayar("Config.txt", "baska-makine");
             Assert.Empty(Tablo(Liste()).Rows);
             Assert.StartsWith("Veritabanı bağlantısında hata oluştu: ", Mesajlar.Single());
         }
