@@ -96,10 +96,10 @@ namespace RensaRio.Tests
             };
         }
 
-        protected void Bekle(Func<bool> kosul, int saniye = 30)
+        protected void Bekle(Func<bool> kosul)
         {
             Stopwatch sure = Stopwatch.StartNew();
-            while (!kosul() && sure.Elapsed.TotalSeconds < saniye)
+            while (!kosul() && sure.Elapsed.TotalSeconds < 30)
             {
                 Application.DoEvents();
                 Thread.Sleep(20);

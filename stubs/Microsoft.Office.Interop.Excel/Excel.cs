@@ -11,16 +11,12 @@ namespace Microsoft.Office.Interop.Excel
 {
     public class Application
     {
-        private bool visible;
-
         public Workbooks Workbooks { get; } = new Workbooks();
 
         public bool Visible
         {
-            get { return visible; }
             set
             {
-                visible = value;
                 if (value)
                 {
                     foreach (Workbook kitap in Workbooks.AcikKitaplar)
@@ -109,7 +105,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public string Name
         {
-            get { return sayfa.Name; }
             set { sayfa.Name = value; }
         }
 
