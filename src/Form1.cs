@@ -42,7 +42,7 @@ namespace RensaRio
 
         private void SecimTextBox_Click(object sender, EventArgs e)
         {
-            StokListesics stokListesiFormu = new StokListesics();
+            using StokListesics stokListesiFormu = new StokListesics();
             if (stokListesiFormu.ShowDialog() == DialogResult.OK)
             {
                 SecimTextBox.Text = stokListesiFormu.SelectedStokAdi;
@@ -89,14 +89,14 @@ namespace RensaRio
         }
         private void StokListesiBtn_Click(object sender, EventArgs e)
         {
-            StokListesics stokListesics = new StokListesics();
+            using StokListesics stokListesics = new StokListesics();
             // Stok Seçim Listesi açılıyor ve seçilen veriler aktarılıyor
             stokListesics.ShowDialog();
 
         }
         private void BelgeListesiBtn_Click(object sender, EventArgs e)
         {
-            BelgeListesi belgeListesi = new BelgeListesi();
+            using BelgeListesi belgeListesi = new BelgeListesi();
             // Belge Listesi açılıyor ve seçilen veriler aktarılıyor
             if (belgeListesi.ShowDialog() == DialogResult.OK)
             {
@@ -132,7 +132,7 @@ namespace RensaRio
 
         private void AyarlarBtn_Click(object sender, EventArgs e)
         {
-            Ayarlar ayarlar = new Ayarlar();
+            using Ayarlar ayarlar = new Ayarlar();
             // Ayarlar sayfası açılıyor
             ayarlar.ShowDialog();
 

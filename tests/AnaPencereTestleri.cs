@@ -266,11 +266,12 @@ namespace RensaRio.Tests
         public void M14_ExceleAktar_TabloyuKitabaYazar()
         {
             Form1 form = IkiSatirliPencere();
+            Tablo(form).Rows[1].Cells["ParcalananMiktar"].Value = "19,5";
 
             string[] satirlar = KaydedilenKitap(() => Tikla(form, "ExcelExportBtn"), 7);
 
             Assert.Equal(new[] { "StokKodu|StokAdi|ParcalamaDegeri|ParcalamaToplami|ParcalananMiktar|Kilogram|Yuzde",
-                "2710001|Kol|0,25|50,000|48,5|-1,500|-3,000", "2710002|But|0,5|100,000|104|4,000|4,000" }, satirlar);
+                "2710001|Kol|0,25|50,000|48.5|-1,500|-3,000", "2710002|But|0,5|100,000|19,5|-80,500|-80,500" }, satirlar);
         }
 
         [Fact]

@@ -152,8 +152,10 @@ namespace RensaRio.Tests
             UcStok();
             Form1 form = AnaPencere();
             bool acikKaldi = false;
+            StokListesics acilanListe = null;
             Pencere<StokListesics>(liste =>
             {
+                acilanListe = liste;
                 Tikla(liste, "SeciliAktarBtn");
                 acikKaldi = liste.Visible;
                 Tablo(liste).Rows[1].Cells[0].Value = true;
@@ -165,6 +167,8 @@ namespace RensaRio.Tests
             Assert.True(acikKaldi);
             Assert.Equal(new[] { "Seçili stok yok!", "1 Satır aktarıldı." }, Mesajlar);
             Assert.Equal("2710002|But|0,5", $"{Hucre(form, 0, "StokKodu")}|{Hucre(form, 0, "StokAdi")}|{Hucre(form, 0, "ParcalamaDegeri")}");
+            // Left to the finalizer, the closed list and its message boxes take the program down under Mono.
+            Assert.True(acilanListe.IsDisposed);
         }
 
         [Fact]

@@ -124,18 +124,14 @@ namespace Microsoft.Office.Interop.Excel
             this.alan = alan;
         }
 
-        // Cells[satir, sutun], counted from 1: reading gives that cell, writing sets its value.
+        // Cells[satir, sutun], counted from 1: reading gives that cell, writing stores the text unchanged.
         public dynamic this[int satir, int sutun]
         {
             get { return new Range(sayfa, sayfa.Cell(satir, sutun).AsRange()); }
-            set { sayfa.Cell(satir, sutun).Value = (object)value; }
+            set { sayfa.Cell(satir, sutun).SetValue((object)value); }
         }
 
-        public object Value
-        {
-            get { return alan.FirstCell().Value; }
-            set { alan.FirstCell().Value = value; }
-        }
+        public object Value => alan.FirstCell().Value;
 
         public Range Rows => this;
 
