@@ -5,6 +5,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -27,16 +28,16 @@ namespace RensaRio
             // Button icons are loaded from the RensaRio folder under the executable's directory. A
             // missing file makes new Bitmap throw, and the form fails to open.
             string barkodYaziciPath = Path.Combine(Application.StartupPath, "RensaRio", "yazici.png");
-            this.PrintBarkodBtn.Image = new Bitmap(new Bitmap(barkodYaziciPath), new Size(120, 100));
+            using (Bitmap kaynak = new Bitmap(barkodYaziciPath)) this.PrintBarkodBtn.Image = new Bitmap(kaynak, new Size(120, 100));
 
             string hesaplaPath = Path.Combine(Application.StartupPath, "RensaRio", "calculator.png");
-            this.HesaplaBtn.Image = new Bitmap(new Bitmap(hesaplaPath), new Size(100, 80));
+            using (Bitmap kaynak = new Bitmap(hesaplaPath)) this.HesaplaBtn.Image = new Bitmap(kaynak, new Size(100, 80));
 
             string kaydetPath = Path.Combine(Application.StartupPath, "RensaRio", "drawer.png");
-            this.KaydetBtn.Image = new Bitmap(new Bitmap(kaydetPath), new Size(100, 80));
+            using (Bitmap kaynak = new Bitmap(kaydetPath)) this.KaydetBtn.Image = new Bitmap(kaynak, new Size(100, 80));
 
             string excelpath = Path.Combine(Application.StartupPath, "RensaRio", "excel.png");
-            this.ExcelExportBtn.Image = new Bitmap(new Bitmap(excelpath), new Size(100, 80));
+            using (Bitmap kaynak = new Bitmap(excelpath)) this.ExcelExportBtn.Image = new Bitmap(kaynak, new Size(100, 80));
 
         }
 
@@ -157,6 +158,7 @@ namespace RensaRio
             // PaperSize is given in hundredths of an inch, so 827 × 1169 is A4.
             pd.DefaultPageSettings.PaperSize = new PaperSize("A4", 827, 1169);
             pd.PrintPage += new PrintPageEventHandler(PrintDoc_PrintPage);
+            yazdirilanSatir = 0;
 
             try
             {
@@ -167,6 +169,9 @@ namespace RensaRio
                 MessageBox.Show("Yazdırma sırasında bir hata oluştu: " + ex.Message);
             }
         }
+
+        // The first grid row that the next printed page starts with.
+        private int yazdirilanSatir;
 
         private void PrintDoc_PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -195,9 +200,9 @@ namespace RensaRio
             // 28 = 116 wide and the seven columns span 812 from x = 5.
             int colWidth = ((e.MarginBounds.Width - (2 * margin)) / totalColumns) + 28;
             // With the same margins, MarginBounds.Height is 969, giving (964 / 20) - 1 = 47. The
-            // loop's <= lets rows 0 to 47 print, 48 rows in all.
+            // loop's <= lets 48 rows print on each page, going on from the previous page's last row.
             int maxRows = ((e.MarginBounds.Height - margin) / rowHeight) - 1;
-            int rowIndex = 0;
+            int rowIndex = yazdirilanSatir;
 
             StringFormat headerFormat = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
             StringFormat cellFormat = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
@@ -213,7 +218,7 @@ namespace RensaRio
             }
             y += rowHeight;
 
-            while (rowIndex < StokDataGridView.Rows.Count && rowIndex <= maxRows)
+            while (rowIndex < StokDataGridView.Rows.Count && rowIndex - yazdirilanSatir <= maxRows)
             {
                 x = margin;
                 for (int i = 0; i < totalColumns; i++)
@@ -253,11 +258,13 @@ namespace RensaRio
                 // The page ends early when the next row would cross the bottom margin.
                 if (y + rowHeight > e.MarginBounds.Bottom)
                 {
+                    yazdirilanSatir = rowIndex;
                     e.HasMorePages = true;
                     return;
                 }
             }
-            e.HasMorePages = false;
+            yazdirilanSatir = rowIndex;
+            e.HasMorePages = rowIndex < StokDataGridView.Rows.Count;
         }
 
         private void StokDataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -405,7 +412,8 @@ namespace RensaRio
         }
         private void StokDataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (StokDataGridView.Columns.Contains("Kilogram"))
+            // Header cells are formatted too, with RowIndex -1 and no row.
+            if (StokDataGridView.Columns.Contains("Kilogram") && e.RowIndex >= 0)
             {
                 DataGridViewRow row = StokDataGridView.Rows[e.RowIndex];
 
@@ -640,8 +648,10 @@ namespace RensaRio
             }
 
             string connectionString = "Provider=Microsoft.ACE.OLEDB.16.0;Data Source=" + @"\\" + ipVeyaBilgisayarAdi + @"\SysaRia\RensaRio.accdb";
+            // The rows are taken on the UI thread, so edits made while saving cannot break the loop.
+            DataGridViewRow[] satirlar = StokDataGridView.Rows.Cast<DataGridViewRow>().ToArray();
 
-            await Task.Run(() =>
+            Task kayit = Task.Run(() =>
             {
                 using (OleDbConnection conn = new OleDbConnection(connectionString))
                 {
@@ -735,7 +745,7 @@ namespace RensaRio
 
                         this.Invoke(new Action(() => { StokDataGridView.SuspendLayout(); }));
 
-                        foreach (DataGridViewRow row in StokDataGridView.Rows)
+                        foreach (DataGridViewRow row in satirlar)
                         {
                             if (row.IsNewRow)
                                 continue;
@@ -772,6 +782,19 @@ namespace RensaRio
                     }
                 }
             });
+
+            try
+            {
+                await kayit;
+            }
+            catch (Exception ex)
+            {
+                // A failure between SuspendLayout and ResumeLayout would leave the grid's layout
+                // suspended. The transaction has been rolled back.
+                StokDataGridView.ResumeLayout();
+                MessageBox.Show("Kayıt sırasında hata oluştu: " + ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             // Reached only when the background save finished without throwing.
             MessageBox.Show("Kayıt işlemi başarıyla tamamlandı.", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -1009,6 +1032,8 @@ namespace RensaRio
 
 
             //----------- Font
+            // Resize runs many times, so each *EtiketFont method makes a new font only when the
+            // size changes.
             ButonFonBuyuklukMenu();
             TextFonBuyuklukMenu();
             SaatFonBuyuklukMenu();
@@ -1029,6 +1054,7 @@ namespace RensaRio
         }
         private void ButonEtiketFont(int fontSize)
         {
+            if (SecBtn.Font.Size == fontSize) return;
             Font font = new Font("Microsoft Sans Serif", fontSize);
             SecBtn.Font = font;
             YenileBtn.Font = font;
@@ -1051,6 +1077,7 @@ namespace RensaRio
         }
         private void SaatEtiketFont(int fontSize)
         {
+            if (TarihSaatLabel.Font.Size == fontSize) return;
             Font font = new Font("Microsoft Sans Serif", fontSize);
             TarihSaatLabel.Font = font;
         }
@@ -1068,6 +1095,7 @@ namespace RensaRio
         }
         private void TextEtiketFont(int fontSize)
         {
+            if (BelgeKoduTextBox.Font.Size == fontSize) return;
             Font font = new Font("Microsoft Sans Serif", fontSize);
             BelgeKoduTextBox.Font = font;
             SecimTextBox.Font = font;
@@ -1196,6 +1224,8 @@ namespace RensaRio
 
             var loadingForm = new loadingForm();
             loadingForm.Show();
+            // The rows are taken on the UI thread; the worker below only reads their cells.
+            DataGridViewRow[] satirlar = StokDataGridView.Rows.Cast<DataGridViewRow>().ToArray();
 
             await Task.Run(() =>
             {
@@ -1222,10 +1252,10 @@ namespace RensaRio
                 }
 
                 int excelRow = 2;
-                int totalRows = StokDataGridView.Rows.Count;
+                int totalRows = satirlar.Length;
                 for (int dgvRow = 0; dgvRow < totalRows; dgvRow++)
                 {
-                    var row = StokDataGridView.Rows[dgvRow];
+                    var row = satirlar[dgvRow];
                     if (row.IsNewRow) continue;
 
                     for (int col = 0; col < columnNames.Length; col++)

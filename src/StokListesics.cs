@@ -44,23 +44,23 @@ namespace RensaRio
             // Button images are loaded from a RensaRio folder under the startup path and scaled to
             // a fixed size. A missing file throws here, while the form is being built.
             string excelPath = Path.Combine(Application.StartupPath, "RensaRio", "excel.png");
-            ExcelImportBtn.Image = new Bitmap(new Bitmap(excelPath), new Size(60, 40));
+            using (Bitmap kaynak = new Bitmap(excelPath)) ExcelImportBtn.Image = new Bitmap(kaynak, new Size(60, 40));
                 
             string exportPath = Path.Combine(Application.StartupPath, "RensaRio", "ExcelExport.png");
-            ExcelExportBtn.Image = new Bitmap(new Bitmap(exportPath), new Size(60, 40));
+            using (Bitmap kaynak = new Bitmap(exportPath)) ExcelExportBtn.Image = new Bitmap(kaynak, new Size(60, 40));
 
 
             string uploadPath = Path.Combine(Application.StartupPath, "RensaRio", "upload.png");
-            SeciliAktarBtn.Image = new Bitmap(new Bitmap(uploadPath), new Size(60, 40));
+            using (Bitmap kaynak = new Bitmap(uploadPath)) SeciliAktarBtn.Image = new Bitmap(kaynak, new Size(60, 40));
             
             string deletePath = Path.Combine(Application.StartupPath, "RensaRio", "delete.png");
-            SilBtn.Image = new Bitmap(new Bitmap(deletePath), new Size(30, 20));
+            using (Bitmap kaynak = new Bitmap(deletePath)) SilBtn.Image = new Bitmap(kaynak, new Size(30, 20));
             
             string excutionPath = Path.Combine(Application.StartupPath, "RensaRio", "execution.png");
-            StokkoduBtn.Image = new Bitmap(new Bitmap(excutionPath), new Size(30, 20));
+            using (Bitmap kaynak = new Bitmap(excutionPath)) StokkoduBtn.Image = new Bitmap(kaynak, new Size(30, 20));
 
             string dustPath = Path.Combine(Application.StartupPath, "RensaRio", "dust.png");
-            YenileBtn.Image = new Bitmap(new Bitmap(dustPath), new Size(30, 20));
+            using (Bitmap kaynak = new Bitmap(dustPath)) YenileBtn.Image = new Bitmap(kaynak, new Size(30, 20));
 
         }
 
@@ -513,14 +513,16 @@ namespace RensaRio
             await Task.Run(() =>
             {
                 int kayitSayisi = 0;
+                Excel.Application excelApp = null;
+                Excel.Workbook workbook = null;
 
                 try
                 {
                     try
                     {
 
-                        var excelApp = new Excel.Application();
-                        var workbook = excelApp.Workbooks.Open(excelDosyaYolu);
+                        excelApp = new Excel.Application();
+                        workbook = excelApp.Workbooks.Open(excelDosyaYolu);
                         var worksheet = workbook.Sheets[1];
 
                         // Row 1 is taken as a header, so data is read from row 2 up to the last
@@ -576,16 +578,14 @@ namespace RensaRio
                                         cmd.Parameters.AddWithValue("?", satir.StokAdi);
                                         cmd.Parameters.AddWithValue("?", satir.ParcalamaDegeri);
                                         cmd.ExecuteNonQuery();
-                                        kayitSayisi++;
                                     }
                                 }
 
                                 transaction.Commit();
+                                // Rows count as added only once they are committed.
+                                kayitSayisi = satirlar.Count;
                             }
                         }
-
-                        workbook.Close(false);
-                        excelApp.Quit();
                     }
                     catch (Exception ex)
                     {
@@ -594,6 +594,9 @@ namespace RensaRio
                 }
                 finally
                 {
+                    // Excel is closed on failure too, so that no hidden Excel stays running.
+                    workbook?.Close(false);
+                    excelApp?.Quit();
                     loadingForm.Invoke(new Action(() => loadingForm.Close()));
                 }
 
@@ -765,7 +768,8 @@ namespace RensaRio
         private void StokDataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
 
-            if (StokDataGridView.Columns.Contains("StokKodu"))
+            // Header cells are formatted too, with RowIndex -1 and no row.
+            if (StokDataGridView.Columns.Contains("StokKodu") && e.RowIndex >= 0)
             {
 
 

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -73,6 +74,7 @@ namespace RensaRio.Tests
             Assert.Equal("-4,000", Hucre(form, 0, "Yuzde"));
             _ = Tablo(form).Rows[0].Cells["Kilogram"].FormattedValue;
             Assert.Equal(Color.LightCoral, Tablo(form).Rows[0].DefaultCellStyle.BackColor);
+            Olay(Tablo(form), "OnCellFormatting", new DataGridViewCellFormattingEventArgs(0, -1, "Sec", typeof(string), new DataGridViewCellStyle()));
         }
 
         [Fact]
@@ -159,6 +161,14 @@ namespace RensaRio.Tests
             Assert.Equal("Lütfen tabloya veri ekleyin.", Mesajlar.Last());
 
             form = IkiSatirliPencere();
+            Sql("ALTER TABLE BelgeListesi RENAME TO Eski");
+            Tikla(form, "KaydetBtn");
+            MesajBekle("Kayıt sırasında hata oluştu: ");
+            Assert.Empty(Sql("SELECT * FROM BelgeListesiOzet"));
+            // Mono keeps the SuspendLayout count of a control in this field.
+            Assert.Equal(0, typeof(Control).GetField("layout_suspended", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Tablo(form)));
+
+            Sql("ALTER TABLE Eski RENAME TO BelgeListesi");
             Kaydet(form);
             Assert.Equal("00000001|200,000|150,000|152,500|2,500|0,500 %|Dana",
                 string.Join("|", Sql("SELECT BelgeKodu, AnaStokToplami, ParcalamaToplami, ParcalamaMiktari, FireKG, FireYuzde, AnaStokAdi FROM BelgeListesiOzet").Single()));
@@ -234,6 +244,7 @@ namespace RensaRio.Tests
             Directory.CreateDirectory(klasor);
             string[] onceki = Directory.GetFiles(klasor);
             Form1 form = IkiSatirliPencere();
+            Stoklar(form, Enumerable.Range(3, 48).Select(i => $"27100{i:D2}|Parca|0,1").ToArray());
 
             Tikla(form, "PrintBarkodBtn");
             Assert.Equal("Lütfen bir yazıcı seçin.", Mesajlar.Last());
@@ -244,7 +255,7 @@ namespace RensaRio.Tests
             Bekle(() => Directory.GetFiles(klasor).Except(onceki).Any());
             string pdf = Directory.GetFiles(klasor).Except(onceki).Single();
             string metin = "";
-            Bekle(() => (metin = PdfMetni(pdf)).Contains("2710002"));
+            Bekle(() => (metin = PdfMetni(pdf)).Contains("2710050"));
             File.Delete(pdf);
             foreach (string beklenen in new[] { "Stok Kodu", "Stok Adı", "Parçalama Değeri", "Parçalama Toplamı", "Parçalanan Miktar", "Kilogram", "Yüzde", "2710001", "2710002" })
                 Assert.Contains(beklenen, metin);

@@ -30,6 +30,7 @@ namespace RensaRio.Tests
             _ = Tablo(liste).Rows[1].Cells["StokKodu"].FormattedValue;
             Assert.Equal(SystemColors.ActiveCaption, Tablo(liste).Rows[0].DefaultCellStyle.BackColor);
             Assert.Equal(Color.White, Tablo(liste).Rows[1].DefaultCellStyle.BackColor);
+            Olay(Tablo(liste), "OnCellFormatting", new DataGridViewCellFormattingEventArgs(0, -1, "Seç", typeof(string), new DataGridViewCellStyle()));
 
             Ayar("Config.txt", "baska-makine");
             Assert.Empty(Tablo(Liste()).Rows);
@@ -126,6 +127,14 @@ namespace RensaRio.Tests
             Bekle(() => Mesajlar.Any());
             Assert.Equal("Bir dosya seçmediniz.", Mesajlar.Single());
 
+            Sql("CREATE UNIQUE INDEX Tekil ON StokListesi (StokKodu); INSERT INTO StokListesi VALUES ('2710003', 'Gerdan', '0,1')");
+            DosyaSec(dosya);
+            Tikla(liste, "ExcelImportBtn");
+            MesajBekle("0 satır eklendi.");
+            Assert.StartsWith("Hata: ", Mesajlar[1]);
+            Assert.Equal(new[] { "2710003|Gerdan|0,1" }, Kayitlar());
+
+            Sql("DROP INDEX Tekil; DELETE FROM StokListesi");
             DosyaSec(dosya);
             Tikla(liste, "ExcelImportBtn");
             MesajBekle("2 satır eklendi.");
