@@ -660,8 +660,8 @@ namespace RensaRio
 
         private void ParcalamaDegeriTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Allows digits, backspace (8), '.' and ','; every other key is blocked.
-            if (!(!char.IsDigit(e.KeyChar) && e.KeyChar != 8 && e.KeyChar != '.') || e.KeyChar == ',')
+            // Allows digits, backspace, '.' and ','; every other key is blocked.
+            if (!(!char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != '.') || e.KeyChar == ',')
             {
                 e.Handled = false;
             }
@@ -675,7 +675,7 @@ namespace RensaRio
         {
             // Only digits and backspace are accepted. The seven-digit limit is also set through
             // MaxLength in the designer.
-            if (!char.IsDigit(e.KeyChar) && e.KeyChar != 8) // 8 = Backspace
+            if (!char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true; // Girişi engelle
             }
@@ -684,7 +684,7 @@ namespace RensaRio
                 TextBox textBox = sender as TextBox;
 
                 // Limit kontrolü: En fazla 7 rakam girilebilir
-                if (textBox != null && e.KeyChar != 8)  // Backspace'e izin veriyoruz
+                if (textBox != null && e.KeyChar != (char)Keys.Back)  // Backspace'e izin veriyoruz
                 {
                     if (textBox.Text.Length >= 7) // 7 karakterden fazla olmasın
                     {
