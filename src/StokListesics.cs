@@ -427,10 +427,10 @@ namespace RensaRio
                 }
 
                 string connectionString = "";
-                string ipVeyaDizinAdi = ConfigDosyasindanIpOku();
-                if (!string.IsNullOrEmpty(ipVeyaDizinAdi))
+                string ipVeyaBilgisayarAdi = ConfigDosyasindanIpOku();
+                if (!string.IsNullOrEmpty(ipVeyaBilgisayarAdi))
                 {
-                    string dataSource = @"\\" + ipVeyaDizinAdi + @"\SysaRia\RensaRio.accdb";
+                    string dataSource = @"\\" + ipVeyaBilgisayarAdi + @"\SysaRia\RensaRio.accdb";
                     connectionString = $"Provider=Microsoft.ACE.OLEDB.16.0;Data Source={dataSource};";
                 }
                 else
