@@ -836,8 +836,7 @@ namespace RensaRio
         }
         private static bool IsValidIpAddress(string value)
         {
-            IPAddress ip;
-            return IPAddress.TryParse(value, out ip);
+            return IPAddress.TryParse(value, out _);
         }
         /// <summary>
         /// Works as a toggle. If any row is ticked, all ticks are cleared; otherwise every row is
