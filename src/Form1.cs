@@ -845,7 +845,7 @@ namespace RensaRio
         /// </summary>
         private void SecBtn_Click(object sender, EventArgs e)
         {
-            bool hepsiSecili;
+            bool seciliVarMi;
 
             // 1. Tabloda veri yoksa "Tümünü Seç" olsun
             if (StokDataGridView.Rows.Count == 0 ||
@@ -856,18 +856,18 @@ namespace RensaRio
             }
 
             // 2. Seçili satır var mı kontrol et
-            hepsiSecili = false;
+            seciliVarMi = false;
             foreach (DataGridViewRow row in StokDataGridView.Rows)
             {
                 if (!row.IsNewRow && row.Cells["Sec"].Value is bool && (bool)row.Cells["Sec"].Value)
                 {
-                    hepsiSecili = true;
+                    seciliVarMi = true;
                     break;
                 }
             }
 
             // 3. Eğer en az bir seçili satır varsa "Seçimi Kaldır" olsun ve tümünü kaldır
-            if (hepsiSecili)
+            if (seciliVarMi)
             {
                 foreach (DataGridViewRow row in StokDataGridView.Rows)
                 {
