@@ -1169,13 +1169,13 @@ namespace RensaRio
         private void YaziciDosyadanOkuVeEkle()
         {
 
-            string projeDizin = Path.Combine(Application.StartupPath, "YaziciConfig.txt");
+            string filePath = Path.Combine(Application.StartupPath, "YaziciConfig.txt");
 
 
-            if (File.Exists(projeDizin))
+            if (File.Exists(filePath))
             {
                 // Dosyayı oku
-                string contentConfig = File.ReadAllText(projeDizin).Trim();
+                string contentConfig = File.ReadAllText(filePath).Trim();
 
                 // The saved name must match an installed printer exactly after trimming; otherwise
                 // nothing is selected.
